@@ -981,8 +981,6 @@ namespace DorlaVex
         {
             try
             {
-                unregisterlicense();
-
                 pstFolderViewTreeView.Nodes.Clear();
                 w_DataGridView = outlookViewDataGrid.Width;
                 w_Panel1 = Panel1.Width;
@@ -997,6 +995,8 @@ namespace DorlaVex
 
                 Point pctwidth = AsposeIcon.Location;
                 pct_x = pctwidth.X;
+
+                unregisterlicense();
             }
             catch (Exception er)
             {
@@ -1906,7 +1906,6 @@ namespace DorlaVex
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "LanvoTro OutlookBOX to Graph";
             this.Load += new EventHandler(this.LanvoTro_Load);
-            this.Resize += new EventHandler(this.LanvoTro_Resize);
             ((System.ComponentModel.ISupportInitialize)(this.AsposeIcon)).EndInit();
             this.leftpanel.ResumeLayout(false);
             this.splitContainer1.Panel1.ResumeLayout(false);
@@ -1926,6 +1925,8 @@ namespace DorlaVex
             this.tabPage4.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
+            // wired after the layout is resumed: the font scaling there must not run LanvoTro_Resize before LanvoTro_Load has taken the widths
+            this.Resize += new EventHandler(this.LanvoTro_Resize);
         }
 
     }

@@ -926,8 +926,20 @@ namespace DorlaVex
             }
         }
 
+        /// <summary>
+        /// cuts a text too long for its line to fit, ending it in "...": the line ends at the status box where the label shares its row, else at the panel's edge
+        /// </summary>
+        /// <param name="ntext"></param>
         private void CharLimitor(ref Label ntext)
         {
+            int right = ntext.Top < progemaildiss.Bottom ? progemaildiss.Left : ntext.Parent.ClientSize.Width;
+            int width = right - ntext.Left;
+            string text = ntext.Text;
+            if (TextRenderer.MeasureText(text, ntext.Font).Width <= width)
+                return;
+            while (text.Length > 0 && TextRenderer.MeasureText(text + "...", ntext.Font).Width > width)
+                text = text.Substring(0, text.Length - 1);
+            ntext.Text = text + "...";
         }
 
         protected override void Dispose(bool disposing)

@@ -1668,7 +1668,7 @@ namespace DorlaVex
             dataGridViewCellStyle3.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = SystemColors.Window;
             dataGridViewCellStyle3.Font = new Font("Tahoma", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            dataGridViewCellStyle3.ForeColor = SystemColors.ActiveCaptionText;
+            dataGridViewCellStyle3.ForeColor = SystemColors.WindowText;
             dataGridViewCellStyle3.SelectionBackColor = Color.FromArgb(255, 255, 192);
             dataGridViewCellStyle3.SelectionForeColor = Color.Maroon;
             dataGridViewCellStyle3.WrapMode = DataGridViewTriState.False;

@@ -1,5 +1,5 @@
 // Stand-in for Aspose.Email: reads a plain XML mailbox file, not a real .pst.
-using System.Collections.Generic;
+using Aspose.Email.Outlook;
 
 namespace Aspose.Email.Mail
 {
@@ -8,23 +8,11 @@ namespace Aspose.Email.Mail
     /// </summary>
     public class MailMessage
     {
-        internal MailMessage(string messageClass, string subject, string from, string to, string cc, string htmlBody, List<string> attachmentNames)
+        internal MailMessage(MapiMessage message)
         {
-            MessageClass = messageClass;
-            Subject = subject;
-            From = from;
-            To = to;
-            CC = cc;
-            HtmlBody = htmlBody;
-            AttachmentNames = attachmentNames;
+            Message = message;
         }
 
-        internal string MessageClass { get; private set; }
-        internal string Subject { get; private set; }
-        internal string From { get; private set; }
-        internal string To { get; private set; }
-        internal string CC { get; private set; }
-        internal string HtmlBody { get; private set; }
-        internal List<string> AttachmentNames { get; private set; }
+        internal MapiMessage Message { get; private set; }
     }
 }

@@ -11,23 +11,16 @@ namespace Aspose.Email.Outlook
     {
         private readonly XElement element;
 
-        private MapiMessage(string messageClass, string subject, string senderEmailAddress, string displayTo, string displayCc, string bodyHtml, IEnumerable<string> attachmentNames)
-        {
-            MessageClass = messageClass;
-            Subject = subject;
-            SenderEmailAddress = senderEmailAddress;
-            DisplayTo = displayTo;
-            DisplayCc = displayCc;
-            BodyHtml = bodyHtml;
-            Attachments = attachmentNames.Select(n => new MapiAttachment(n)).ToList();
-        }
-
         internal MapiMessage(XElement element)
-            : this(Xml.Attribute(element, "MessageClass"), Xml.Attribute(element, "Subject"), Xml.Attribute(element, "SenderEmailAddress"),
-                   Xml.Attribute(element, "DisplayTo"), Xml.Attribute(element, "DisplayCc"), (string)element.Element("BodyHtml") ?? string.Empty,
-                   element.Elements("Attachment").Select(a => Xml.Attribute(a, "LongFileName")))
         {
             this.element = element;
+            MessageClass = Xml.Attribute(element, "MessageClass");
+            Subject = Xml.Attribute(element, "Subject");
+            SenderEmailAddress = Xml.Attribute(element, "SenderEmailAddress");
+            DisplayTo = Xml.Attribute(element, "DisplayTo");
+            DisplayCc = Xml.Attribute(element, "DisplayCc");
+            BodyHtml = (string)element.Element("BodyHtml") ?? string.Empty;
+            Attachments = element.Elements("Attachment").Select(a => new MapiAttachment(Xml.Attribute(a, "LongFileName"))).ToList();
         }
 
         public string MessageClass { get; private set; }
@@ -43,19 +36,17 @@ namespace Aspose.Email.Outlook
         /// </summary>
         public object ToMapiMessageItem()
         {
-            if (element != null && MessageClass == "IPM.Contact")
+            if (MessageClass == "IPM.Contact")
                 return new MapiContact(element);
             return this;
         }
 
+        /// <summary>
+        /// gives back the message that the mail was interpreted from
+        /// </summary>
         public static MapiMessage FromMailMessage(MailMessage mail)
         {
-            return new MapiMessage(mail.MessageClass, mail.Subject, mail.From, mail.To, mail.CC, mail.HtmlBody, mail.AttachmentNames);
-        }
-
-        internal MailMessage ToMailMessage()
-        {
-            return new MailMessage(MessageClass, Subject, SenderEmailAddress, DisplayTo, DisplayCc, BodyHtml, Attachments.Select(a => a.LongFileName).ToList());
+            return mail.Message;
         }
     }
 
@@ -88,7 +79,7 @@ namespace Aspose.Email.Outlook
     {
         public MailMessage Interpret(MapiMessage message)
         {
-            return message.ToMailMessage();
+            return new MailMessage(message);
         }
     }
 }

@@ -385,7 +385,7 @@ namespace DorlaVex
         public void MakeTreeViewMenu(FolderInfo folderInfo, PersonalStorage pst, TreeNodeCollection node, int nodepos)
         {
             int tlength = 0;
-            while (tlength < 30)
+            while (tlength <= node.Count)
             {
                 try
                 {
@@ -395,7 +395,7 @@ namespace DorlaVex
                 catch (Exception R)
                 {
                     nodepos = tlength - 1;
-                    tlength = 100;
+                    tlength = node.Count + 1;
                 }
             }
             String developer6 = RootFolderFullName;

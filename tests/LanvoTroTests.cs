@@ -55,6 +55,13 @@ namespace DorlaVex.Tests
             Assert.Equal(new[] { 3, 17, -1, 13, 6 }, root.Nodes.Cast<TreeNode>().Select(n => n.ImageIndex));
             Assert.Equal("Archive       1 items", root.Nodes[0].Nodes[0].Text);
             Assert.True(root.Nodes[0].IsExpanded);
+
+            // on a level of thirty folders, a subfolder of the last one stays under it
+            StringBuilder folders = new StringBuilder();
+            for (int i = 1; i <= 30; i++)
+                folders.Append("<Folder DisplayName=\"F" + i + "\">" + (i == 30 ? "<Folder DisplayName=\"Deep\"/>" : string.Empty) + "</Folder>");
+            OpenMailbox(Mailbox(folders.ToString()));
+            Assert.StartsWith("F30       ", Node("Deep").Parent.Text);
         }
 
         [Fact]

@@ -161,6 +161,7 @@ namespace DorlaVex
 
                         int IntRow = outlookViewDataGrid.Rows.Add();
                         IntRow = outlookViewDataGrid.Rows.Count;
+                        outlookViewDataGrid.Rows[IntRow - 1].Tag = mailmessage.Count - 1;
                         outlookViewDataGrid.Rows[IntRow - 1].Cells["№"].Value = calobj.Serial;
                         outlookViewDataGrid.Rows[IntRow - 1].Cells["Time"].Value = calobj.SenderName;
                         outlookViewDataGrid.Rows[IntRow - 1].Cells["Message"].Value = calobj.Subject;
@@ -213,6 +214,7 @@ namespace DorlaVex
 
                         int IntRow = outlookViewDataGrid.Rows.Add();
                         IntRow = outlookViewDataGrid.Rows.Count;
+                        outlookViewDataGrid.Rows[IntRow - 1].Tag = mailmessage.Count - 1;
                         outlookViewDataGrid.Rows[IntRow - 1].Cells["ContactSrNo"].Value = obj.SNo;
                         outlookViewDataGrid.Rows[IntRow - 1].Cells["ContactName"].Value = obj.FullName;
                         outlookViewDataGrid.Rows[IntRow - 1].Cells["ContactCompany"].Value = obj.Company;
@@ -273,6 +275,7 @@ namespace DorlaVex
                         GBL_MSGCLASS = obj.Att;
                         int IntRow = outlookViewDataGrid.Rows.Add();
                         IntRow = outlookViewDataGrid.Rows.Count;
+                        outlookViewDataGrid.Rows[IntRow - 1].Tag = mailmessage.Count - 1;
                         if (obj.Att == "true")
                         {
                             outlookViewDataGrid.Rows[IntRow - 1].Cells["Att"].Value = "Yes";
@@ -326,6 +329,7 @@ namespace DorlaVex
                     {
                         int IntRow = outlookViewDataGrid.Rows.Add();
                         IntRow = outlookViewDataGrid.Rows.Count;
+                        outlookViewDataGrid.Rows[IntRow - 1].Tag = mailmessage.Count - 1;
                         outlookViewDataGrid.Rows[IntRow - 1].Cells["№"].Value = obj.Serial;
                         outlookViewDataGrid.Rows[IntRow - 1].Cells["Time"].Value = obj.SenderName;
                         outlookViewDataGrid.Rows[IntRow - 1].Cells["Message"].Value = obj.Subject;
@@ -360,9 +364,9 @@ namespace DorlaVex
                 try
                 {
                     ShowTasks(null, -2);
-                    mailmessage.Clear();
                     Mainprocessthread.Abort();
                     Thread.Sleep(1000);
+                    mailmessage.Clear();
                 }
                 catch
                 {
@@ -633,10 +637,10 @@ namespace DorlaVex
                                     contact.BusinessFaxNo = FaxNo;
                                     contact.MobilePhoneNo = MobilePhoneNo;
                                     contact.HomeAddress = HomeAddress;
-                                    ShowContactsGraph(contact, IntContact);
                                     mapi = MailMessageInterpretorFactory.Instance.GetIntepretor(msgs.MessageClass);
                                     mails = mapi.Interpret(msgs);
                                     mailmessage.Add(mails);
+                                    ShowContactsGraph(contact, IntContact);
                                     if (!isCalender)
                                     {
                                         UIUpdater(0);
@@ -647,7 +651,7 @@ namespace DorlaVex
                                 {
                                     IntCalendar++;
                                     MsgSerial = IntCalendar.ToString();
-                                    MsgNames = mi.SenderRepresentativeName.ToString();
+                                    MsgNames = mi.SenderRepresentativeName;
                                     string messagesubject = mi.Subject;
                                     if (MsgNames == null)
                                         MsgNames = string.Empty;
@@ -661,12 +665,11 @@ namespace DorlaVex
                                     };
                                  
                                     calendar = calendar1;
-                                    ShowGraphOnCalender(calendar, IntCalendar);
-
                                     msgs = pst.ExtractMessage(mi);
                                     mapi = MailMessageInterpretorFactory.Instance.GetIntepretor(msgs.MessageClass);
                                     mails = mapi.Interpret(msgs);
                                     mailmessage.Add(mails);
+                                    ShowGraphOnCalender(calendar, IntCalendar);
                                     if (!isCalender)
                                     {
                                         UIUpdater(0);
@@ -695,11 +698,10 @@ namespace DorlaVex
                                     };
 
                                     inbox = inObj;
-                                    ShowInboxGraph(inbox, IntInbox);
-
                                     mapi = MailMessageInterpretorFactory.Instance.GetIntepretor(msgs.MessageClass);
                                     mails = mapi.Interpret(msgs);
                                     mailmessage.Add(mails);
+                                    ShowInboxGraph(inbox, IntInbox);
                                     if (!isCalender)
                                     {
                                         UIUpdater(0);
@@ -709,8 +711,8 @@ namespace DorlaVex
                                 else
                                 {
                                     IntTask++;
-                                    MsgNames = mi.SenderRepresentativeName.ToString();
-                                    string DispayTo = mi.DisplayTo.ToString();
+                                    MsgNames = mi.SenderRepresentativeName;
+                                    string DispayTo = mi.DisplayTo;
                                     string Subject = mi.Subject;
                                     if (MsgNames == null)
                                         MsgNames = string.Empty;
@@ -725,13 +727,12 @@ namespace DorlaVex
                                         Subject = Subject
                                     };
                                     TasksClass Objtask = tsk;
-                                    ShowTasks(Objtask, IntTask);
-
                                     msgs = pst.ExtractMessage(mi);
                                     mapi = MailMessageInterpretorFactory.Instance.GetIntepretor(msgs.MessageClass);
 
                                     mails = mapi.Interpret(msgs);
                                     mailmessage.Add(mails);
+                                    ShowTasks(Objtask, IntTask);
                                     if (!isCalender)
                                     {
                                         UIUpdater(0);
@@ -786,7 +787,7 @@ namespace DorlaVex
             {
                 if (!lblDateTime.InvokeRequired)
                 {
-                    MapiMessage mp = MapiMessage.FromMailMessage(mailmessage[Index]);
+                    MapiMessage mp = MapiMessage.FromMailMessage(mailmessage[(int)outlookViewDataGrid.Rows[Index].Tag]);
                     try
                     {
                         int ii=stepvalue.Add(mp.Subject);

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -108,6 +109,11 @@ namespace DorlaVex.Tests
             Assert.Equal("anna.berg@example.com", from.Text);
             Assert.Equal(new object[] { "report.pdf", "figures.xlsx" }, Field<ListBox>("listBoxAttachments").Items.Cast<object>());
             Assert.False(Field<TextBox>("textBox5").Visible);
+
+            // sorted by a column, a row still shows its own mail
+            Grid.Sort(Grid.Columns["Message"], ListSortDirection.Ascending);
+            SelectRow(0);
+            Assert.Equal("Lunch on Friday?", subject.Text);
         }
 
         [Fact]

@@ -11,6 +11,7 @@ using Aspose.Email.Outlook.Pst;
 using Aspose.Email.Mail;
 using Aspose.Email.Outlook;
 using System.Diagnostics;
+using Ganss.Xss;
 
 namespace DorlaVex
 {
@@ -828,10 +829,7 @@ namespace DorlaVex
                         if (!outlookViewDataGrid.Columns.Contains("HomeAddress"))
                         {
 
-                            Browser_Inbox.Navigate("about:blank");
-                            HtmlDocument doc = Browser_Inbox.Document.OpenNew(false);
-                            Browser_Inbox.Document.Write(mp.BodyHtml);
-                            Browser_Inbox.Refresh();
+                            Browser_Inbox.DocumentText = new HtmlSanitizer().SanitizeDocument(mp.BodyHtml);
                             if (mp.BodyHtml.ToString().Trim() != string.Empty)
                             {
                                 textBox4.Visible = false;
@@ -873,10 +871,7 @@ namespace DorlaVex
                             + "<td width=\"300\" valign=\"top\"><b>Home Address</b> : " + System.Net.WebUtility.HtmlEncode(rowOutlook.Cells[11].Value.ToString()) + "</td>"
                             + "</tr>");
                             buildHTML.Append("</table>");
-                            Browser_Inbox.Navigate("about:blank");
-                            HtmlDocument doc = Browser_Inbox.Document.OpenNew(false);
-                            Browser_Inbox.Document.Write(buildHTML.ToString());
-                            Browser_Inbox.Refresh();
+                            Browser_Inbox.DocumentText = buildHTML.ToString();
                         }
                     }
                     catch (Exception ere)

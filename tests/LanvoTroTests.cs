@@ -110,6 +110,12 @@ namespace DorlaVex.Tests
             Assert.Equal(new object[] { "report.pdf", "figures.xlsx" }, Field<ListBox>("listBoxAttachments").Items.Cast<object>());
             Assert.False(Field<TextBox>("textBox5").Visible);
 
+            // the Message tab shows the body of a mail that has one, and "No Preview Available" for one that has none
+            Field<TabControl>("tabControl1").SelectedIndex = 0;
+            Assert.False(Field<TextBox>("textBox4").Visible);
+            SelectRow(2);
+            Assert.True(Field<TextBox>("textBox4").Visible);
+
             // sorted by a column, a row still shows its own mail
             Grid.Sort(Grid.Columns["Message"], ListSortDirection.Ascending);
             SelectRow(0);

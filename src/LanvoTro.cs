@@ -1275,16 +1275,6 @@ namespace DorlaVex
                 // Cancel the Closing event from closing the form.
                 e.Cancel = true;
             }
-            else
-            {
-                Process[] prs = Process.GetProcesses();
-                foreach (Process pp in prs)
-                {
-                    string w = pp.ProcessName.ToLower();
-                    if (w.Contains("shellexperience"))
-                        pp.Kill();
-                } 
-            }
         }
         #endregion
 

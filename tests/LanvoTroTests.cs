@@ -221,9 +221,16 @@ namespace DorlaVex.Tests
             form.Close();
             Assert.False(form.IsDisposed);
 
+            // the user's other processes keep running
+            string shell = Path.Combine(tempDir, "shellexperience");
+            File.Copy("/bin/sleep", shell);
+            Process("chmod", "+x " + shell);
+            System.Diagnostics.Process other = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(shell, "60") { UseShellExecute = false });
             AnswerDialog(box => Press(box, "Yes"));
             form.Close();
             Assert.True(form.IsDisposed);
+            Assert.False(other.WaitForExit(1000));
+            other.Kill();
         }
 
         [Fact]

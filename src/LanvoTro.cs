@@ -1171,6 +1171,7 @@ namespace DorlaVex
                     btnStop.Visible = true;
 
                     Mainprocessthread = new Thread(new ThreadStart(delegate() { GetMessages(na); }));
+                    Mainprocessthread.IsBackground = true;
                     Mainprocessthread.Start();
                 }
             }

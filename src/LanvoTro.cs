@@ -40,9 +40,9 @@ namespace DorlaVex
         private DataGridView outlookViewDataGrid;
         private TextBox progemaildiss;
         private Panel Panel1;
-        private Label lblDateTime;
-        private Label lblto;
-        private Label lblSender;
+        private Label lblSubject;
+        private Label lblCc;
+        private Label lblTo;
         private Label lblfrom;
         private Label label4;
         private Label label2;
@@ -786,14 +786,14 @@ namespace DorlaVex
         {
             try
             {
-                if (!lblDateTime.InvokeRequired)
+                if (!lblSubject.InvokeRequired)
                 {
                     MapiMessage mp = MapiMessage.FromMailMessage(mailmessage[(int)outlookViewDataGrid.Rows[Index].Tag]);
                     try
                     {
                         int ii=stepvalue.Add(mp.Subject);
-                        lblDateTime.Text = mp.Subject;
-                        CharLimitor(ref lblDateTime);
+                        lblSubject.Text = mp.Subject;
+                        CharLimitor(ref lblSubject);
                     }
                     catch
                     {
@@ -801,8 +801,8 @@ namespace DorlaVex
                     }
                     try
                     {
-                        lblSender.Text = mp.DisplayTo;
-                        CharLimitor(ref lblSender);
+                        lblTo.Text = mp.DisplayTo;
+                        CharLimitor(ref lblTo);
                     }
                     catch
                     {
@@ -817,8 +817,8 @@ namespace DorlaVex
                     }
                     try
                     {
-                        lblto.Text = mp.DisplayCc;
-                        CharLimitor(ref lblto);
+                        lblCc.Text = mp.DisplayCc;
+                        CharLimitor(ref lblCc);
                     }
                     catch
                     {
@@ -1405,9 +1405,9 @@ namespace DorlaVex
             this.textBox5 = new TextBox();
             this.progemaildiss = new TextBox();
             this.label3 = new Label();
-            this.lblDateTime = new Label();
-            this.lblto = new Label();
-            this.lblSender = new Label();
+            this.lblSubject = new Label();
+            this.lblCc = new Label();
+            this.lblTo = new Label();
             this.lblfrom = new Label();
             ((System.ComponentModel.ISupportInitialize)(this.AsposeIcon)).BeginInit();
             this.leftpanel.SuspendLayout();
@@ -1721,9 +1721,9 @@ namespace DorlaVex
             this.Panel2.Controls.Add(this.tabControl1);
             this.Panel2.Controls.Add(this.progemaildiss);
             this.Panel2.Controls.Add(this.label3);
-            this.Panel2.Controls.Add(this.lblDateTime);
-            this.Panel2.Controls.Add(this.lblto);
-            this.Panel2.Controls.Add(this.lblSender);
+            this.Panel2.Controls.Add(this.lblSubject);
+            this.Panel2.Controls.Add(this.lblCc);
+            this.Panel2.Controls.Add(this.lblTo);
             this.Panel2.Controls.Add(this.lblfrom);
             this.Panel2.Dock = DockStyle.Bottom;
             this.Panel2.Location = new Point(0, 0);
@@ -1847,35 +1847,35 @@ namespace DorlaVex
             this.label3.TabIndex = 1;
             this.label3.Text = "To :";
             // 
-            // lblDateTime
+            // lblSubject
             // 
-            this.lblDateTime.AutoSize = true;
-            this.lblDateTime.Font = new Font("Tahoma", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            this.lblDateTime.ForeColor = Color.FromArgb(64, 64, 64);
-            this.lblDateTime.Location = new Point(86, 80);
-            this.lblDateTime.Name = "lblDateTime";
-            this.lblDateTime.Size = new Size(0, 16);
-            this.lblDateTime.TabIndex = 7;
+            this.lblSubject.AutoSize = true;
+            this.lblSubject.Font = new Font("Tahoma", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lblSubject.ForeColor = Color.FromArgb(64, 64, 64);
+            this.lblSubject.Location = new Point(86, 80);
+            this.lblSubject.Name = "lblSubject";
+            this.lblSubject.Size = new Size(0, 16);
+            this.lblSubject.TabIndex = 7;
             // 
-            // lblto
+            // lblCc
             // 
-            this.lblto.AutoSize = true;
-            this.lblto.Font = new Font("Tahoma", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            this.lblto.ForeColor = Color.FromArgb(64, 64, 64);
-            this.lblto.Location = new Point(86, 56);
-            this.lblto.Name = "lblto";
-            this.lblto.Size = new Size(0, 16);
-            this.lblto.TabIndex = 6;
+            this.lblCc.AutoSize = true;
+            this.lblCc.Font = new Font("Tahoma", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lblCc.ForeColor = Color.FromArgb(64, 64, 64);
+            this.lblCc.Location = new Point(86, 56);
+            this.lblCc.Name = "lblCc";
+            this.lblCc.Size = new Size(0, 16);
+            this.lblCc.TabIndex = 6;
             // 
-            // lblSender
+            // lblTo
             // 
-            this.lblSender.AutoSize = true;
-            this.lblSender.Font = new Font("Tahoma", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            this.lblSender.ForeColor = Color.FromArgb(64, 64, 64);
-            this.lblSender.Location = new Point(86, 32);
-            this.lblSender.Name = "lblSender";
-            this.lblSender.Size = new Size(0, 16);
-            this.lblSender.TabIndex = 5;
+            this.lblTo.AutoSize = true;
+            this.lblTo.Font = new Font("Tahoma", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lblTo.ForeColor = Color.FromArgb(64, 64, 64);
+            this.lblTo.Location = new Point(86, 32);
+            this.lblTo.Name = "lblTo";
+            this.lblTo.Size = new Size(0, 16);
+            this.lblTo.TabIndex = 5;
             // 
             // lblfrom
             // 

@@ -82,7 +82,7 @@ namespace DorlaVex.Tests
             Assert.Equal(new object[] { "1", "2", "3", "4" }, Column("№"));
             Assert.Equal(new object[] { "Quarterly report", "Lunch on Friday?", "N/A" }, Column("Message").Take(3));
             Assert.Equal("4 items", Field<TextBox>("progemaildiss").Text);
-            Assert.Equal("Quarterly report", Field<Label>("lblDateTime").Text);
+            Assert.Equal("Quarterly report", Field<Label>("lblSubject").Text);
         }
 
         [Fact]
@@ -93,7 +93,7 @@ namespace DorlaVex.Tests
             Field<TabControl>("tabControl1").SelectedIndex = 1;
 
             SelectRow(3);
-            Label subject = Field<Label>("lblDateTime"), to = Field<Label>("lblSender"), from = Field<Label>("lblfrom"), cc = Field<Label>("lblto");
+            Label subject = Field<Label>("lblSubject"), to = Field<Label>("lblTo"), from = Field<Label>("lblfrom"), cc = Field<Label>("lblCc");
             Assert.StartsWith("Minutes of the planning meeting", subject.Text);
             Assert.EndsWith("...", subject.Text);
             Assert.StartsWith("Anna Berg; Carl Dahl", to.Text);

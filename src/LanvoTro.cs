@@ -358,7 +358,7 @@ namespace DorlaVex
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
+        private void pstFolderViewTreeView_AfterSelect(object sender, TreeViewEventArgs e)
         {
             try
             {
@@ -766,7 +766,7 @@ namespace DorlaVex
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        void outlookViewDataGrid_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             try
             {
@@ -1354,7 +1354,7 @@ namespace DorlaVex
             Process p = Process.Start("http://www.aspose.com");
         }
 
-        private void btn_tds_Click(object sender, EventArgs e)
+        private void btnWebsite_Click(object sender, EventArgs e)
         {
             Process p = Process.Start("http://www.aspose.com");
         }
@@ -1535,7 +1535,7 @@ namespace DorlaVex
             this.btnWebsite.TextAlign = ContentAlignment.BottomCenter;
             this.btnWebsite.TextImageRelation = TextImageRelation.ImageAboveText;
             this.btnWebsite.UseVisualStyleBackColor = false;
-            this.btnWebsite.Click += new EventHandler(this.btn_tds_Click);
+            this.btnWebsite.Click += new EventHandler(this.btnWebsite_Click);
             // 
             // lbltodstat
             // 
@@ -1588,7 +1588,7 @@ namespace DorlaVex
             this.pstFolderViewTreeView.SelectedImageIndex = 0;
             this.pstFolderViewTreeView.Size = new Size(279, 611);
             this.pstFolderViewTreeView.TabIndex = 9;
-            this.pstFolderViewTreeView.AfterSelect += new TreeViewEventHandler(this.treeView1_AfterSelect);
+            this.pstFolderViewTreeView.AfterSelect += new TreeViewEventHandler(this.pstFolderViewTreeView_AfterSelect);
             // 
             // imageList1
             // 
@@ -1677,8 +1677,8 @@ namespace DorlaVex
             this.outlookViewDataGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.outlookViewDataGrid.Size = new Size(719, 229);
             this.outlookViewDataGrid.TabIndex = 80;
-            this.outlookViewDataGrid.CellContentClick += new DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
-            this.outlookViewDataGrid.CellEnter += new DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
+            this.outlookViewDataGrid.CellContentClick += new DataGridViewCellEventHandler(this.outlookViewDataGrid_CellContentClick);
+            this.outlookViewDataGrid.CellEnter += new DataGridViewCellEventHandler(this.outlookViewDataGrid_CellContentClick);
             // 
             // Panel1
             // 

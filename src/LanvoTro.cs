@@ -485,7 +485,7 @@ namespace DorlaVex
             try
             {
                 pst = PersonalStorage.FromFile(LoadPstPath);
-                MailMessageInterpretor mapi;
+                MailMessageInterpretor interpretor;
                 string MsgSerial = string.Empty;
                 string MsgNames = string.Empty;
                 MapiMessage msgs;
@@ -519,7 +519,7 @@ namespace DorlaVex
                             break;
                         MessageInfoCollection msgcoll = folderinfo.GetContents(index, 50);
                         index = index + 50;
-                        bool isCalender = false;
+                        bool isPreviewShown = false;
                         foreach (MessageInfo mi in msgcoll)
                         {
                             try
@@ -638,14 +638,14 @@ namespace DorlaVex
                                     contact.BusinessFaxNo = FaxNo;
                                     contact.MobilePhoneNo = MobilePhoneNo;
                                     contact.HomeAddress = HomeAddress;
-                                    mapi = MailMessageInterpretorFactory.Instance.GetIntepretor(msgs.MessageClass);
-                                    mails = mapi.Interpret(msgs);
+                                    interpretor = MailMessageInterpretorFactory.Instance.GetIntepretor(msgs.MessageClass);
+                                    mails = interpretor.Interpret(msgs);
                                     mailmessage.Add(mails);
                                     ShowContactsGraph(contact, IntContact);
-                                    if (!isCalender)
+                                    if (!isPreviewShown)
                                     {
                                         UIUpdater(0);
-                                        isCalender = true;
+                                        isPreviewShown = true;
                                     }
                                 }
                                 else if (folderinfo.DisplayName.Equals("Calendar", StringComparison.OrdinalIgnoreCase))
@@ -667,14 +667,14 @@ namespace DorlaVex
                                  
                                     calendar = calendar1;
                                     msgs = pst.ExtractMessage(mi);
-                                    mapi = MailMessageInterpretorFactory.Instance.GetIntepretor(msgs.MessageClass);
-                                    mails = mapi.Interpret(msgs);
+                                    interpretor = MailMessageInterpretorFactory.Instance.GetIntepretor(msgs.MessageClass);
+                                    mails = interpretor.Interpret(msgs);
                                     mailmessage.Add(mails);
                                     ShowGraphOnCalender(calendar, IntCalendar);
-                                    if (!isCalender)
+                                    if (!isPreviewShown)
                                     {
                                         UIUpdater(0);
-                                        isCalender = true;
+                                        isPreviewShown = true;
                                     }
                                 }
                                 else if (!folderinfo.DisplayName.Equals("Tasks", StringComparison.OrdinalIgnoreCase))
@@ -699,14 +699,14 @@ namespace DorlaVex
                                     };
 
                                     inbox = inObj;
-                                    mapi = MailMessageInterpretorFactory.Instance.GetIntepretor(msgs.MessageClass);
-                                    mails = mapi.Interpret(msgs);
+                                    interpretor = MailMessageInterpretorFactory.Instance.GetIntepretor(msgs.MessageClass);
+                                    mails = interpretor.Interpret(msgs);
                                     mailmessage.Add(mails);
                                     ShowInboxGraph(inbox, IntInbox);
-                                    if (!isCalender)
+                                    if (!isPreviewShown)
                                     {
                                         UIUpdater(0);
-                                        isCalender = true;
+                                        isPreviewShown = true;
                                     }
                                 }
                                 else
@@ -729,15 +729,15 @@ namespace DorlaVex
                                     };
                                     TasksClass Objtask = tsk;
                                     msgs = pst.ExtractMessage(mi);
-                                    mapi = MailMessageInterpretorFactory.Instance.GetIntepretor(msgs.MessageClass);
+                                    interpretor = MailMessageInterpretorFactory.Instance.GetIntepretor(msgs.MessageClass);
 
-                                    mails = mapi.Interpret(msgs);
+                                    mails = interpretor.Interpret(msgs);
                                     mailmessage.Add(mails);
                                     ShowTasks(Objtask, IntTask);
-                                    if (!isCalender)
+                                    if (!isPreviewShown)
                                     {
                                         UIUpdater(0);
-                                        isCalender = true;
+                                        isPreviewShown = true;
                                     }
                                 }
                             }
@@ -1120,36 +1120,36 @@ namespace DorlaVex
         private void ShowTreeViewNodeFolders()
         {
             String MailPath = string.Empty;
-            PersonalStorage a = null;
+            PersonalStorage storage = null;
             try
             {
 
                 if (LoadPstPath != string.Empty)
                 {
                     //'Retrieve selected folder.'
-                    a = PersonalStorage.FromFile(LoadPstPath);
-                    string dd = pstFolderViewTreeView.SelectedNode.FullPath;
-                    dd = dd.Replace(LoadPstPath, string.Empty);
-                    String[] dc = dd.Split(new string[] { "\\" }, StringSplitOptions.RemoveEmptyEntries);
-                    ArrayList na = new ArrayList(); ;
-                    foreach (String str in dc)
+                    storage = PersonalStorage.FromFile(LoadPstPath);
+                    string selectedPath = pstFolderViewTreeView.SelectedNode.FullPath;
+                    selectedPath = selectedPath.Replace(LoadPstPath, string.Empty);
+                    String[] pathParts = selectedPath.Split(new string[] { "\\" }, StringSplitOptions.RemoveEmptyEntries);
+                    ArrayList namesAL = new ArrayList();
+                    foreach (String str in pathParts)
                     {
                         MailPath = str;
                         if (MailPath.Trim() != string.Empty)
                         {
-                            String ver = MailPath.Substring(0, MailPath.LastIndexOf("       "));
-                            if (ver != a.RootFolder.DisplayName)
-                                na.Add(ver);
+                            String folderName = MailPath.Substring(0, MailPath.LastIndexOf("       "));
+                            if (folderName != storage.RootFolder.DisplayName)
+                                namesAL.Add(folderName);
                         }
                     }
-                    FolderInfo folderinfo = a.RootFolder;
-                    foreach (String s in na)
+                    FolderInfo folderinfo = storage.RootFolder;
+                    foreach (String s in namesAL)
                     {
                         folderinfo = folderinfo.GetSubFolder(s);
                     }
                     if (folderinfo == null)
                     {
-                        folderinfo = a.RootFolder;
+                        folderinfo = storage.RootFolder;
                     }
                     // Clear the datagrid view.
                     outlookViewDataGrid.Columns.Clear();
@@ -1167,17 +1167,17 @@ namespace DorlaVex
                         ShowInboxData();
                     else
                         ShowTasks();
-                    a.Dispose();
+                    storage.Dispose();
                     btnStop.Visible = true;
 
-                    Mainprocessthread = new Thread(new ThreadStart(delegate() { GetMessages(na); }));
+                    Mainprocessthread = new Thread(new ThreadStart(delegate() { GetMessages(namesAL); }));
                     Mainprocessthread.IsBackground = true;
                     Mainprocessthread.Start();
                 }
             }
             catch (Exception E)
             {
-                a.Dispose();
+                storage.Dispose();
             }
         }
         

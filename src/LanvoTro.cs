@@ -289,7 +289,7 @@ namespace DorlaVex
                 {
                     InboxDeligate calden = new InboxDeligate(ShowInboxGraph);
                     Object[] CalenparamArray = new Object[] { obj, CountInbox };
-                    object r = this.Invoke(calden, CalenparamArray);
+                    this.Invoke(calden, CalenparamArray);
                 }
             }
             catch (Exception ef)
@@ -403,12 +403,7 @@ namespace DorlaVex
                     tlength = node.Count + 1;
                 }
             }
-            String developer6 = RootFolderFullName;
-            TreeNodeCollection developer7 = node[nodepos].Nodes;
-            object[] result;
-            object[] objectList = new object[] { folderInfo.DisplayName, "       ", folderInfo.ContentCount, " items" };
-            result = objectList;
-            AddNode(developer6, developer7, string.Concat(result), folderInfo);
+            AddNode(RootFolderFullName, node[nodepos].Nodes, string.Concat(folderInfo.DisplayName, "       ", folderInfo.ContentCount, " items"), folderInfo);
             if (!folderInfo.HasSubFolders)
             {
                 RootFolderFullName = string.Empty;
@@ -438,19 +433,19 @@ namespace DorlaVex
                      outlookViewDataGrid.Columns.Add("ContactName", "ContactName");
                  if (!outlookViewDataGrid.Columns.Contains("ContactEmail"))
                  {
-                     int ch = outlookViewDataGrid.Columns.Add("ContactEmail", "ContactEmail");
+                     outlookViewDataGrid.Columns.Add("ContactEmail", "ContactEmail");
                  }
                  if (!outlookViewDataGrid.Columns.Contains("ContactCompany"))
                  {
-                     int ch = outlookViewDataGrid.Columns.Add("ContactCompany", "ContactCompany");
+                     outlookViewDataGrid.Columns.Add("ContactCompany", "ContactCompany");
                  }
                  if (!outlookViewDataGrid.Columns.Contains("ContactJobTitle"))
                  {
-                     int ch = outlookViewDataGrid.Columns.Add("ContactJobTitle", "ContactJobTitle");
+                     outlookViewDataGrid.Columns.Add("ContactJobTitle", "ContactJobTitle");
                  }
                  if (!outlookViewDataGrid.Columns.Contains("ContactWebPage"))
                  {
-                     int ch = outlookViewDataGrid.Columns.Add("ContactWebPage", "ContactWebPage");
+                     outlookViewDataGrid.Columns.Add("ContactWebPage", "ContactWebPage");
                  }
                  if (!outlookViewDataGrid.Columns.Contains("ContactBisAddress"))
                      outlookViewDataGrid.Columns.Add("ContactBisAddress", "ContactBisAddress");
@@ -510,8 +505,6 @@ namespace DorlaVex
                 try
                 {
                     ShowTasks(null, 0);
-                    InBoxClass inbox;
-                    CalendarClass calendar;
                     ContactsClass contact;
                     while (!isbreak)
                     {
@@ -658,14 +651,12 @@ namespace DorlaVex
                                         MsgNames = string.Empty;
                                     if (messagesubject == null)
                                         messagesubject = string.Empty;
-                                    CalendarClass calendar1 = new CalendarClass()
+                                    CalendarClass calendar = new CalendarClass()
                                     {
                                         SenderName = MsgNames,
                                         Serial = MsgSerial,
                                         Subject = messagesubject
                                     };
-                                 
-                                    calendar = calendar1;
                                     msgs = pst.ExtractMessage(mi);
                                     interpretor = MailMessageInterpretorFactory.Instance.GetIntepretor(msgs.MessageClass);
                                     mails = interpretor.Interpret(msgs);
@@ -691,14 +682,12 @@ namespace DorlaVex
                                     {
                                         subject = "N/A";
                                     }
-                                    InBoxClass inObj = new InBoxClass()
+                                    InBoxClass inbox = new InBoxClass()
                                     {
                                         Att = message_att,
                                         Serial = IntInbox.ToString(),
                                         Subject = subject
                                     };
-
-                                    inbox = inObj;
                                     interpretor = MailMessageInterpretorFactory.Instance.GetIntepretor(msgs.MessageClass);
                                     mails = interpretor.Interpret(msgs);
                                     mailmessage.Add(mails);
@@ -721,19 +710,18 @@ namespace DorlaVex
                                         DispayTo = string.Empty;
                                     if (Subject == string.Empty)
                                         Subject = string.Empty;
-                                    TasksClass tsk = new TasksClass()
+                                    TasksClass task = new TasksClass()
                                     {
                                         SenderName = MsgNames,
                                         Serial = IntTask.ToString(),
                                         Subject = Subject
                                     };
-                                    TasksClass Objtask = tsk;
                                     msgs = pst.ExtractMessage(mi);
                                     interpretor = MailMessageInterpretorFactory.Instance.GetIntepretor(msgs.MessageClass);
 
                                     mails = interpretor.Interpret(msgs);
                                     mailmessage.Add(mails);
-                                    ShowTasks(Objtask, IntTask);
+                                    ShowTasks(task, IntTask);
                                     if (!isPreviewShown)
                                     {
                                         UIUpdater(0);
@@ -791,7 +779,7 @@ namespace DorlaVex
                     MapiMessage mp = MapiMessage.FromMailMessage(mailmessage[(int)outlookViewDataGrid.Rows[Index].Tag]);
                     try
                     {
-                        int ii=stepvalue.Add(mp.Subject);
+                        stepvalue.Add(mp.Subject);
                         lblSubject.Text = mp.Subject;
                         CharLimitor(ref lblSubject);
                     }
@@ -885,7 +873,7 @@ namespace DorlaVex
                         {
                             try
                             {
-                                int itemIndex = listBoxAttachments.Items.Add(map.LongFileName);
+                                listBoxAttachments.Items.Add(map.LongFileName);
                             }
                             catch (Exception E1)
                             {
@@ -1194,7 +1182,7 @@ namespace DorlaVex
                 }
                 if (!outlookViewDataGrid.Columns.Contains("Time"))
                 {
-                    int ch = outlookViewDataGrid.Columns.Add("Time", "Time");
+                    outlookViewDataGrid.Columns.Add("Time", "Time");
                 }
                 if (!outlookViewDataGrid.Columns.Contains("Message"))
                     outlookViewDataGrid.Columns.Add("Message", "Message");
@@ -1218,11 +1206,11 @@ namespace DorlaVex
                 }
                 if (!outlookViewDataGrid.Columns.Contains("№"))
                 {
-                    int ch = outlookViewDataGrid.Columns.Add("№", "№");
+                    outlookViewDataGrid.Columns.Add("№", "№");
                 }
                 if (!outlookViewDataGrid.Columns.Contains("Message"))
                 {
-                    int ch = outlookViewDataGrid.Columns.Add("Message", "Message");
+                    outlookViewDataGrid.Columns.Add("Message", "Message");
                 }
                 outlookViewDataGrid.Columns[0].Width = 85;
                 outlookViewDataGrid.Columns[1].Width = 85;
@@ -1243,11 +1231,11 @@ namespace DorlaVex
                 }
                 if (!outlookViewDataGrid.Columns.Contains("Time"))
                 {
-                    int ch = outlookViewDataGrid.Columns.Add("Time", "Time");
+                    outlookViewDataGrid.Columns.Add("Time", "Time");
                 }
                 if (!outlookViewDataGrid.Columns.Contains("Message"))
                 {
-                    int ch = outlookViewDataGrid.Columns.Add("Message", "Message");
+                    outlookViewDataGrid.Columns.Add("Message", "Message");
                 }
                 outlookViewDataGrid.Columns[0].Width = 50;
                 outlookViewDataGrid.Columns[1].Width = 200;
@@ -1298,7 +1286,7 @@ namespace DorlaVex
                     // Add the rootfolder to the treeview. 
                     RootFolderFullName = Pst.RootFolder.DisplayName;
                     pstFolderViewTreeView.Nodes.Clear();
-                    TreeNode tn1 = pstFolderViewTreeView.Nodes.Add(fileopenPstPath.FileName, fileopenPstPath.FileName, 6);
+                    pstFolderViewTreeView.Nodes.Add(fileopenPstPath.FileName, fileopenPstPath.FileName, 6);
                     // Make a new menu based on the psts.
                     MakeTreeViewMenu(Pst.RootFolder, Pst, pstFolderViewTreeView.Nodes, 6);
                     // Release Pst.
@@ -1307,7 +1295,7 @@ namespace DorlaVex
                     pstFolderViewTreeView.ExpandAll();
                     // Select the first node on the list
                     pstFolderViewTreeView.SelectedNode = pstFolderViewTreeView.Nodes[0];
-                    bool focused = pstFolderViewTreeView.Focus();
+                    pstFolderViewTreeView.Focus();
                     FileGraphLoad = true;
                     
                 }
@@ -1320,7 +1308,7 @@ namespace DorlaVex
 
         private void btnHelp_Click(object sender, EventArgs e)
         {
-            DialogResult rs = new About().ShowDialog();
+            new About().ShowDialog();
         }
 
         private void btnContact_Click(object sender, EventArgs e)
@@ -1351,17 +1339,17 @@ namespace DorlaVex
 
         private void lnkWebsite_Click(object sender, EventArgs e)
         {
-            Process p = Process.Start("http://www.aspose.com");
+            Process.Start("http://www.aspose.com");
         }
 
         private void btnWebsite_Click(object sender, EventArgs e)
         {
-            Process p = Process.Start("http://www.aspose.com");
+            Process.Start("http://www.aspose.com");
         }
 
         private void btnSupport_Click(object sender, EventArgs e)
         {
-            Process p = Process.Start("https://www.software.example/support");
+            Process.Start("https://www.software.example/support");
         }
 
         private void lbltodstat_Click(object sender, EventArgs e)

@@ -986,11 +986,8 @@ namespace DorlaVex
                 w_Tabcontrol = tabControl1.Width;
                 w_Form = Width;
 
-                Point lblwidth = progemaildiss.Location;
-                lbl_x = lblwidth.X;
-
-                Point pctwidth = AsposeIcon.Location;
-                pct_x = pctwidth.X;
+                lbl_x = progemaildiss.Location.X;
+                pct_x = AsposeIcon.Location.X;
 
                 unregisterlicense();
             }
@@ -1007,30 +1004,18 @@ namespace DorlaVex
             if (curr_width != w_Form)
             {
                 int diff = curr_width - w_Form;
-                DataGridView d1 = this.outlookViewDataGrid;
-                d1.Width = w_DataGridView + diff;
-                Panel p1 = this.Panel1;
-                p1.Width = w_Panel1 + diff;
+                outlookViewDataGrid.Width = w_DataGridView + diff;
+                Panel1.Width = w_Panel1 + diff;
+                Browser_Inbox.Width = w_Browser_Inbox + diff;
+                listBoxAttachments.Width = w_ListBox + diff;
+                leftpanel.Width = w_Grph + diff;
+                tabControl1.Width = w_Tabcontrol + diff;
 
-                WebBrowser mailBrowse = this.Browser_Inbox;
-                mailBrowse.Width = w_Browser_Inbox + diff;
-
-                ListBox l1=this.listBoxAttachments;
-                l1.Width=w_ListBox+diff;
-
-                Panel p2=this.leftpanel;
-                p2.Width=w_Grph+diff;
-
-                 TabControl tb1=this.tabControl1;
-                tb1.Width = w_Tabcontrol + diff;
-
-                TextBox l2=this.progemaildiss;
                 ptt = this.progemaildiss.Location;
-                l2.Location= new Point(lbl_x + diff, ptt.Y);
+                progemaildiss.Location = new Point(lbl_x + diff, ptt.Y);
 
-                PictureBox p4 = this.AsposeIcon;
                 ptt = this.AsposeIcon.Location;
-                p4.Location = new Point(pct_x + diff, ptt.Y);
+                AsposeIcon.Location = new Point(pct_x + diff, ptt.Y);
             }
             else
             {
@@ -1041,14 +1026,11 @@ namespace DorlaVex
                 leftpanel.Width = w_Grph;
                 tabControl1.Width = w_Tabcontrol;
 
-                TextBox l3 = this.progemaildiss;
                 ptt = this.progemaildiss.Location;
-                l3.Location = new Point(lbl_x, ptt.Y);
+                progemaildiss.Location = new Point(lbl_x, ptt.Y);
 
-
-                PictureBox p3=this.AsposeIcon;
                 ptt = this.AsposeIcon.Location;
-                p3.Location = new Point(pct_x, ptt.Y);
+                AsposeIcon.Location = new Point(pct_x, ptt.Y);
             }
         }
 
